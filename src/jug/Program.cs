@@ -1,4 +1,4 @@
-// The example that does Unity's part: it builds jug's scene and plays a frame a line of standard input.
+// Does Unity's part: builds jug's scene and plays a frame a stdin line.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -24,4 +24,5 @@ for (string line; Application.isPlaying && (line = Console.ReadLine()) != null;)
     if (Input.mouseButtonDown) (pressed = Physics.Raycast(new Ray(Input.mousePosition), out var hit, 1) ? hit.collider.gameObject : null)?.SendMessage("OnMouseDown");
     if (released) pressed?.SendMessage("OnMouseUp");
     foreach (var g in GameObject.scene.ToList()) g.SendMessage("Update");
+    MonoBehaviour.Resume();
 }

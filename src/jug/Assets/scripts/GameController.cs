@@ -7,6 +7,7 @@ public class GameController : MonoBehaviour
     float delta;
     float deltam;
     bool once = true;
+    bool loading;
 
     [SerializeField]
     GameObject point;
@@ -71,8 +72,9 @@ public class GameController : MonoBehaviour
             img.transform.localPosition = new Vector3((v.x - 0.5f) * 3000, (v.y - 0.5f) * 3000, -4);
         }
 
-        if (img.transform.localPosition.y >= 300)
+        if (!loading && img.transform.localPosition.y >= 300)
         {
+            loading = true;
             StartCoroutine(loadnextLVL());
         }
 
