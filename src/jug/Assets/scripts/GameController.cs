@@ -34,8 +34,7 @@ public class GameController : MonoBehaviour
 
 
 
-        bool isHit = Physics.Raycast(ray, out hit, 500);
-        if (isHit)
+        if (Physics.Raycast(ray, out hit, 500))
         {
             if (Input.GetMouseButtonDown(0))
             {
