@@ -3,8 +3,8 @@ using UnityEngine;
 public class detectClicks : MonoBehaviour
 {
 
-    float tm;
-    float tm2;
+    float downTime;
+    float upTime;
     float mouseposx1;
     float mouseposx2;
     Vector3 MousePos;
@@ -22,12 +22,12 @@ public class detectClicks : MonoBehaviour
 
     void OnMouseDown()
     {
-        tm = Time.time;
+        downTime = Time.time;
     }
 
     void OnMouseUp()
     {
-        tm2 = Time.time;
+        upTime = Time.time;
 
     }
 
@@ -39,7 +39,7 @@ public class detectClicks : MonoBehaviour
         mouseposx1 = MousePos.x;
 
 
-        deltadc = tm2 - tm;
+        deltadc = upTime - downTime;
         deltamx = mouseposx1 * deltadc;
 
     }
